@@ -23,6 +23,7 @@ namespace IxveTro
             {
                 return "";
             }
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             string s = File.ReadAllText(filepath, Encoding.GetEncoding("big5"));
             // Only Environment.NewLine is removed, so rows may be split across lines and still
             // join into one delimited stream.
