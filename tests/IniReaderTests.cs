@@ -23,6 +23,7 @@ namespace Tests
             Assert.Equal("home.ico", reader.ReadIconName("首頁", path));
             Assert.Equal("setup.ico", reader.ReadIconName("設定", path));
             Assert.Equal("", reader.ReadIconName("說明", path));
+            Assert.Equal("setup.ico", reader.ReadIconName("設定", WriteBig5("|info|2|首頁|home.ico|設定|setup.ico")));
         }
 
         [Fact]
@@ -32,6 +33,15 @@ namespace Tests
             Assert.Equal("", reader.ReadIconName("首頁", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())));
             Assert.Equal("", reader.ReadIconName("首頁", WriteBig5("")));
             Assert.Equal("", reader.ReadIconName("首頁", WriteBig5("info|2|首頁|home.ico|")));
+        }
+
+        [Fact]
+        public void ReadIconNameReturnsEmptyWithoutAPositiveWidth()
+        {
+            IniReader reader = new IniReader();
+            Assert.Equal("", reader.ReadIconName("首頁", WriteBig5("|info")));
+            Assert.Equal("", reader.ReadIconName("首頁", WriteBig5("|info|x|首頁|home.ico|")));
+            Assert.Equal("", reader.ReadIconName("設定", WriteBig5("|info|0|首頁|home.ico|設定|setup.ico|")));
         }
 
         private static string WriteBig5(string text)

@@ -39,15 +39,18 @@ namespace IxveTro
             List<string> tempString = SplitStrings(s, '|');
             int Columnum;
 
-            // The second token is the row width. int.Parse throws on a non-numeric value instead
-            // of returning an empty name.
-            Columnum = int.Parse(tempString[1]);//取出2ndColumn變數
+            // The second token is the row width. A file without a positive number there is faulty
+            // and shows an empty name.
+            if (tempString.Count < 2 || !int.TryParse(tempString[1], out Columnum) || Columnum < 1)//取出2ndColumn變數
+            {
+                return "";
+            }
 
             for (int i = 2; i < tempString.Count; i += Columnum)
             {
-                // A row is matched only if at least one token follows it. Example: "|x|2|A|a.ico|"
-                // splits to x,2,A,a.ico,"" (count 5), and i=2 passes because 4<5.
-                if (i + Columnum < tempString.Count)
+                // A row is matched if the field after its ID is there, with or without a trailing
+                // '|'. Example: "|x|2|A|a.ico" splits to x,2,A,a.ico (count 4), and i=2 passes.
+                if (i + 1 < tempString.Count)
                 {
                     if (id == tempString[i])
                     {
