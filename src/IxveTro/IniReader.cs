@@ -32,10 +32,6 @@ namespace IxveTro
             {
                 return "";
             }
-            //ini檔的檔名
-            string iconiniFileName = Path.GetFileName(filepath);
-            //路徑
-            string iconfilePath = Path.GetDirectoryName(filepath);
             List<string> tempString = SplitStrings(s, '|');
             int Columnum;
 
